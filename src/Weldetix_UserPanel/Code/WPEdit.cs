@@ -1,0 +1,113 @@
+using System;
+using Microsoft.SharePoint.Mobile.Controls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace BelmeRen.Weldetix_UserPanel.Code
+{
+    /// <summary>
+    /// Editor panel for the web part's settings, bound to Weldetix_UserPanel through WebPartToEdit.
+    /// </summary>
+    internal class WPEdit : EditorPart
+    {
+        private global::Microsoft.SharePoint.Mobile.Controls.Label lblSiteUrl;
+        private global::Microsoft.SharePoint.Mobile.Controls.TextBox txtSiteUrl;
+        private global::Microsoft.SharePoint.Mobile.Controls.Label lblListGuid;
+        private global::Microsoft.SharePoint.Mobile.Controls.TextBox txtListGuid;
+
+        private global::Microsoft.SharePoint.Mobile.Controls.Label lblListDisp;
+        private global::Microsoft.SharePoint.Mobile.Controls.TextBox txtListDisp;
+        protected override void OnInit(System.EventArgs e)
+        {
+            base.OnInit(e);
+            // Controls are created in OnInit so they exist before CreateChildControls, SyncChanges
+            // and ApplyChanges use them.
+            lblSiteUrl = new global::Microsoft.SharePoint.Mobile.Controls.Label();
+            txtSiteUrl = new global::Microsoft.SharePoint.Mobile.Controls.TextBox();
+
+           
+            txtSiteUrl.Width = 350;
+
+            lblSiteUrl.ID = @"lblSiteUrl";
+           
+            lblSiteUrl.Text = "اطلاعات ثبت نام لیست شناسه واریز نمایید";
+            txtSiteUrl.ID = @"txtSiteUrl";
+           
+            lblListGuid = new global::Microsoft.SharePoint.Mobile.Controls.Label();
+            txtListGuid = new global::Microsoft.SharePoint.Mobile.Controls.TextBox();
+
+
+            txtListGuid.Width = 350;
+
+            lblListGuid.ID = @"lblListGuid";
+           
+            lblListGuid.Text = "شناسه لیست تسهیلات اقامتی را وارد کنید";
+            txtListGuid.ID = @"txtListGuid";
+
+            lblListDisp = new global::Microsoft.SharePoint.Mobile.Controls.Label();
+            txtListDisp = new global::Microsoft.SharePoint.Mobile.Controls.TextBox();
+
+
+            txtListDisp.Width = 350;
+
+            lblListDisp.ID = @"lblListDisp";
+           
+            lblListDisp.Text = "ادرس ایتم را وارد نمایید";
+            txtListDisp.ID = @"txtListDisp";
+
+
+        }
+
+
+
+        protected override void CreateChildControls()
+        {
+            base.CreateChildControls();
+            // The order of these Add calls sets the display order, and each label and text box
+            // pair ends with a line break.
+            this.Controls.Add(lblSiteUrl);
+            this.Controls.Add(txtSiteUrl);
+            this.Controls.Add(new System.Web.UI.LiteralControl("<br/>"));
+
+            this.Controls.Add(lblListDisp);
+            this.Controls.Add(txtListDisp);
+            this.Controls.Add(new System.Web.UI.LiteralControl("<br/>"));
+
+
+
+        }
+
+
+
+        public override bool ApplyChanges()
+        {
+            // If the edited part is not an Weldetix_UserPanel, nothing is stored but true is still
+            // returned.
+            Weldetix_UserPanel ParentControl = this.WebPartToEdit as Weldetix_UserPanel;
+            if (ParentControl != null)
+            {
+                // txtSiteUrl holds the list ID that Page_Load parses as a GUID.
+                ParentControl._ListName = this.txtSiteUrl.Text;
+                ParentControl._TList = this.txtListGuid.Text;
+                ParentControl._DispUrl = this.txtListDisp.Text;
+               
+            }
+
+            return true;
+        }
+
+        public override void SyncChanges()
+        {
+            Weldetix_UserPanel ParentControl = this.WebPartToEdit as Weldetix_UserPanel;
+            if (ParentControl != null)
+            {
+                // Copies the stored settings back into the boxes, so the panel opens showing the
+                // current values.
+                this.txtSiteUrl.Text = ParentControl._ListName;
+                this.txtListGuid.Text = ParentControl._TList;
+                txtListDisp.Text = ParentControl._DispUrl;
+
+                
+            }
+        }
+    }
+}
