@@ -31,6 +31,7 @@ namespace BelmeRen.Gn_WinnerDetails
             lstEditorPartCollection.Add(editorPart);
             return new EditorPartCollection(base.CreateEditorParts(), lstEditorPartCollection);
         }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _TList
         {
             get;

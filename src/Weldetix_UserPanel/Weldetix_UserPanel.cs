@@ -35,8 +35,11 @@ namespace BelmeRen.Weldetix_UserPanel
         /// These three values are written by WPEdit.ApplyChanges and read back by
         /// WPEdit.SyncChanges.
         /// </summary>
+        [Personalizable(PersonalizationScope.Shared)]
         public string _TList { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _DispUrl { get; set; }
         #endregion
 
@@ -59,7 +62,7 @@ namespace BelmeRen.Weldetix_UserPanel
 
         /// <summary>
         /// Formats a date in the Persian calendar as year/month/day, with month and day padded to
-        /// two digits, e.g. 21 March 2024 gives 1403/01/01.
+        /// two digits, e.g. 20 March 2024 gives 1403/01/01.
         /// </summary>
         public string shamsiinadate(DateTime Date)
         {
