@@ -3,7 +3,6 @@
 // Usage: mono example/bin/Host.exe SITE.xml PAGE [QUERY]
 using System;
 using System.IO;
-using System.Text;
 using System.Web;
 using System.Web.Hosting;
 using Microsoft.SharePoint;
@@ -20,9 +19,26 @@ public class Host : MarshalByRefObject
     public void Serve(string siteFile, string page, string query)
     {
         SPContext.Current = new SPContext(new SPWeb(siteFile));
-        using (StreamWriter output = new StreamWriter(Console.OpenStandardOutput(), new UTF8Encoding(false)))
+        using (Stream output = Console.OpenStandardOutput())
         {
-            HttpRuntime.ProcessRequest(new SimpleWorkerRequest(page, query, output));
+            HttpRuntime.ProcessRequest(new Request(page, query, output));
+        }
+    }
+
+    // Writes the response's bytes as they are: SimpleWorkerRequest would decode them with the
+    // system's default encoding, which turns Persian text into question marks under LANG=C.
+    private class Request : SimpleWorkerRequest
+    {
+        private readonly Stream output;
+
+        public Request(string page, string query, Stream output) : base(page, query, TextWriter.Null)
+        {
+            this.output = output;
+        }
+
+        public override void SendResponseFromMemory(byte[] data, int length)
+        {
+            output.Write(data, 0, length);
         }
     }
 }
