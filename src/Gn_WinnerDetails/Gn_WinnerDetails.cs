@@ -78,6 +78,8 @@ namespace BelmeRen.Gn_WinnerDetails
                         Label1.Text = "";
                         foreach (SPListItem item in TaxtItems)
                         {
+                            DateTo = "";
+                            DateFrom = "";
                             if (item["To"] != null)
                             {
                                 DateTo = shamsiinadate(Convert.ToDateTime(item["To"].ToString()));

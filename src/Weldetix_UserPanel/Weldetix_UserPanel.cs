@@ -92,6 +92,8 @@ namespace BelmeRen.Weldetix_UserPanel
                     var UserList = getweb.Lists[new Guid(_ListName)].GetItems(oSPQuery);
                     foreach (SPListItem item in UserList)
                     {
+                        _ToData = "";
+                        _From = "";
                         if (item["To"] != null)
                         {
                             _ToData = shamsiinadate(Convert.ToDateTime(item["To"].ToString()));

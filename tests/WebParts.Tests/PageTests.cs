@@ -18,8 +18,8 @@ namespace WebParts.Tests
             "<Item Title='Applicant 1' Location='Tabriz' Tashilat='3;#Sarv Hotel' Status='" + Winner + "' From='2024-03-20' To='2024-03-25' Year='1403' UserAcc='12;#Applicant 1' />" +
             "<Item Title='Applicant 2' Location='Urmia' Tashilat='3;#Sarv Hotel' Status='برنده نشده' From='2024-03-20' To='2024-03-25' Year='1403' UserAcc='15;#Applicant 2' />" +
             "<Item Title='Applicant 3' Location='Urmia' Tashilat='5;#Shahgoli Hotel' Status='" + Winner + "' From='2024-07-01' To='2024-07-05' Year='1403' UserAcc='15;#Applicant 3' />" +
-            "<Item Title='Applicant 4' Location='Urmia' Tashilat='3;#Sarv Hotel' Status='" + Winner + "' From='2024-04-01' To='2024-04-03' Year='1403' UserAcc='15;#Applicant 4' />" +
-            "<Item Title='Applicant 5' Location='Tabriz' Tashilat='5;#Shahgoli Hotel' From='2024-07-01' To='2024-07-05' Year='1403' UserAcc='12;#Applicant 1' />" +
+            "<Item Title='Applicant 4' Location='Urmia' Tashilat='3;#Sarv Hotel' Status='" + Winner + "' Year='1403' UserAcc='15;#Applicant 4' />" +
+            "<Item Title='Applicant 5' Location='Tabriz' Tashilat='5;#Shahgoli Hotel' Year='1403' UserAcc='12;#Applicant 1' />" +
             "</List></Web>";
 
         private static string Serve(string site, string page, string query = "")
@@ -59,6 +59,8 @@ namespace WebParts.Tests
             Assert.Equal(new[] { "Applicant 1", "Applicant 4" }, rows.Select(row => row[0]));
             Assert.Equal(new[] { "Applicant 1", "Tabriz", "Sarv Hotel", "1403/01/06 تا 1403/01/01", "1403", Winner }, rows[0]);
             Assert.Matches("<span[^>]*>Sarv Hotel", html);
+            // An item without dates shows none, not the previous item's.
+            Assert.Equal(" تا ", rows[1][3]);
 
             Assert.Empty(Rows(Serve(Site(12), "Winners.aspx")));
         }
@@ -72,6 +74,7 @@ namespace WebParts.Tests
             Assert.Equal("<a href='/Lists/Tashilat/DispForm.aspx?ID=3'>Sarv Hotel</a>", rows[0][2]);
             Assert.Equal("<a href='/Lists/Tashilat/DispForm.aspx?ID=5'>Shahgoli Hotel</a>", rows[1][2]);
             Assert.Equal(new[] { Winner, "در انتظار قرعه کشی" }, rows.Select(row => row[5]));
+            Assert.Equal(" تا ", rows[1][3]);
 
             Assert.Contains("موردی برای نمایش وجود ندار", Serve(Site(99), "UserPanel.aspx"));
         }

@@ -68,6 +68,10 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             this.Controls.Add(txtSiteUrl);
             this.Controls.Add(new System.Web.UI.LiteralControl("<br/>"));
 
+            this.Controls.Add(lblListGuid);
+            this.Controls.Add(txtListGuid);
+            this.Controls.Add(new System.Web.UI.LiteralControl("<br/>"));
+
             this.Controls.Add(lblListDisp);
             this.Controls.Add(txtListDisp);
             this.Controls.Add(new System.Web.UI.LiteralControl("<br/>"));
