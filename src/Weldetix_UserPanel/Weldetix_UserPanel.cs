@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls.WebParts;
 using Microsoft.SharePoint;
 using BelmeRen.Weldetix_UserPanel.Code;
-using Microsoft.SharePoint.Mobile.Controls;
 
 namespace BelmeRen.Weldetix_UserPanel
 {

@@ -6,14 +6,14 @@ namespace BelmeRen.Gn_WinnerDetails.Code
 {
     class WPEdit:EditorPart
     {
-        private Microsoft.SharePoint.Mobile.Controls.Label lblListGuid;
-        private Microsoft.SharePoint.Mobile.Controls.TextBox txtListGuid;
+        private Label lblListGuid;
+        private TextBox txtListGuid;
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
             //create a new control instance and set its properties
-            lblListGuid = new Microsoft.SharePoint.Mobile.Controls.Label();
-            txtListGuid = new Microsoft.SharePoint.Mobile.Controls.TextBox();
+            lblListGuid = new Label();
+            txtListGuid = new TextBox();
             // Wide enough to show a full identifier on one line.
             txtListGuid.Width = 350;
             lblListGuid.ID = "lblListGuid";

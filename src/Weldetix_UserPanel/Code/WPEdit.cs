@@ -1,5 +1,5 @@
 using System;
-using Microsoft.SharePoint.Mobile.Controls;
+using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 namespace BelmeRen.Weldetix_UserPanel.Code
@@ -9,20 +9,20 @@ namespace BelmeRen.Weldetix_UserPanel.Code
     /// </summary>
     internal class WPEdit : EditorPart
     {
-        private global::Microsoft.SharePoint.Mobile.Controls.Label lblSiteUrl;
-        private global::Microsoft.SharePoint.Mobile.Controls.TextBox txtSiteUrl;
-        private global::Microsoft.SharePoint.Mobile.Controls.Label lblListGuid;
-        private global::Microsoft.SharePoint.Mobile.Controls.TextBox txtListGuid;
+        private Label lblSiteUrl;
+        private TextBox txtSiteUrl;
+        private Label lblListGuid;
+        private TextBox txtListGuid;
 
-        private global::Microsoft.SharePoint.Mobile.Controls.Label lblListDisp;
-        private global::Microsoft.SharePoint.Mobile.Controls.TextBox txtListDisp;
+        private Label lblListDisp;
+        private TextBox txtListDisp;
         protected override void OnInit(System.EventArgs e)
         {
             base.OnInit(e);
             // Controls are created in OnInit so they exist before CreateChildControls, SyncChanges
             // and ApplyChanges use them.
-            lblSiteUrl = new global::Microsoft.SharePoint.Mobile.Controls.Label();
-            txtSiteUrl = new global::Microsoft.SharePoint.Mobile.Controls.TextBox();
+            lblSiteUrl = new Label();
+            txtSiteUrl = new TextBox();
 
            
             txtSiteUrl.Width = 350;
@@ -32,8 +32,8 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             lblSiteUrl.Text = "اطلاعات ثبت نام لیست شناسه واریز نمایید";
             txtSiteUrl.ID = @"txtSiteUrl";
            
-            lblListGuid = new global::Microsoft.SharePoint.Mobile.Controls.Label();
-            txtListGuid = new global::Microsoft.SharePoint.Mobile.Controls.TextBox();
+            lblListGuid = new Label();
+            txtListGuid = new TextBox();
 
 
             txtListGuid.Width = 350;
@@ -43,8 +43,8 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             lblListGuid.Text = "شناسه لیست تسهیلات اقامتی را وارد کنید";
             txtListGuid.ID = @"txtListGuid";
 
-            lblListDisp = new global::Microsoft.SharePoint.Mobile.Controls.Label();
-            txtListDisp = new global::Microsoft.SharePoint.Mobile.Controls.TextBox();
+            lblListDisp = new Label();
+            txtListDisp = new TextBox();
 
 
             txtListDisp.Width = 350;
