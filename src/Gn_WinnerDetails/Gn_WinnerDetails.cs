@@ -52,9 +52,8 @@ namespace BelmeRen.Gn_WinnerDetails
         }
         public string shamsiinadate(DateTime Date)
         {
-            DateTime date = Date;
             PersianCalendar persian = new PersianCalendar();
-            return string.Format("{0}/{1}/{2}", persian.GetYear(date), persian.GetMonth(date).ToString("00"), persian.GetDayOfMonth(date).ToString("00"));
+            return string.Format("{0}/{1}/{2}", persian.GetYear(Date), persian.GetMonth(Date).ToString("00"), persian.GetDayOfMonth(Date).ToString("00"));
         }
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -65,9 +65,8 @@ namespace BelmeRen.Weldetix_UserPanel
         /// </summary>
         public string shamsiinadate(DateTime Date)
         {
-            DateTime getyeare = Date;
             PersianCalendar pc = new PersianCalendar();
-            return String.Format("{0}/{1}/{2}", pc.GetYear(getyeare), pc.GetMonth(getyeare).ToString("00"), pc.GetDayOfMonth(getyeare).ToString("00"));
+            return String.Format("{0}/{1}/{2}", pc.GetYear(Date), pc.GetMonth(Date).ToString("00"), pc.GetDayOfMonth(Date).ToString("00"));
         }
 
         #endregion
