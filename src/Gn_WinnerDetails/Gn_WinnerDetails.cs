@@ -73,9 +73,9 @@ namespace BelmeRen.Gn_WinnerDetails
                         string DateTo = "";
                         string DateFrom = "";
 
-                        List < SPListItem > TaxtItems = list.GetItems(query).Cast<SPListItem>().ToList();
+                        List < SPListItem > WinnerItems = list.GetItems(query).Cast<SPListItem>().ToList();
                         Label1.Text = "";
-                        foreach (SPListItem item in TaxtItems)
+                        foreach (SPListItem item in WinnerItems)
                         {
                             DateTo = "";
                             DateFrom = "";

@@ -83,18 +83,18 @@ namespace BelmeRen.Weldetix_UserPanel
                     // UserID in the CAML query compares UserAcc with the current user's ID, so
                     // only the signed-in employee's items are returned.
                     oSPQuery.Query = "<Where><Eq><FieldRef Name='UserAcc' /><Value Type='Integer'><UserID/></Value></Eq></Where>";
-                    String _ToData = "", _From = "";
+                    String _ToDate = "", _From = "";
                     var getweb = SPContext.Current.Web;
                     // _ListName must parse as a GUID, otherwise the exception is caught below and
                     // the table body stays empty.
-                    var UserList = getweb.Lists[new Guid(_ListName)].GetItems(oSPQuery);
-                    foreach (SPListItem item in UserList)
+                    var UserItems = getweb.Lists[new Guid(_ListName)].GetItems(oSPQuery);
+                    foreach (SPListItem item in UserItems)
                     {
-                        _ToData = "";
+                        _ToDate = "";
                         _From = "";
                         if (item["To"] != null)
                         {
-                            _ToData = shamsiinadate(Convert.ToDateTime(item["To"].ToString()));
+                            _ToDate = shamsiinadate(Convert.ToDateTime(item["To"].ToString()));
                         }
                         if (item["From"] != null)
                         {
@@ -106,12 +106,12 @@ namespace BelmeRen.Weldetix_UserPanel
                         // values are HTML-encoded; the date text holds only digits and slashes. A
                         // missing Status shows the awaiting-draw text.
                         Literal1.Text += "<tr><td class='Bodytd'>" + HttpUtility.HtmlEncode(item.Title) + "</td><td class='Bodytd'>" + HttpUtility.HtmlEncode(item["Location"] != null ? item["Location"].ToString() : "") + "</td><td class='Bodytd'><a href='" + HttpUtility.HtmlAttributeEncode(_DispUrl +
-                       (item["Tashilat"] != null ? new SPFieldLookupValue(item["Tashilat"].ToString()).LookupId.ToString() : "")) + "'>" + HttpUtility.HtmlEncode(item["Tashilat"] != null ? new SPFieldLookupValue(item["Tashilat"].ToString()).LookupValue : "") + "</a></td><td class='Bodytd'>" + _ToData + " تا " + _From + "</td><td class='Bodytd'>" +
+                       (item["Tashilat"] != null ? new SPFieldLookupValue(item["Tashilat"].ToString()).LookupId.ToString() : "")) + "'>" + HttpUtility.HtmlEncode(item["Tashilat"] != null ? new SPFieldLookupValue(item["Tashilat"].ToString()).LookupValue : "") + "</a></td><td class='Bodytd'>" + _ToDate + " تا " + _From + "</td><td class='Bodytd'>" +
                        HttpUtility.HtmlEncode(item["Year"] != null ? item["Year"].ToString() : "") + "</td><td class='Bodytd'>" + HttpUtility.HtmlEncode(item["Status"] != null ? item["Status"].ToString() : "در انتظار قرعه کشی") + "</td></tr>";
                     }
                     // With no items, any row markup is replaced by a single "nothing to show"
                     // message.
-                    if (UserList == null || UserList.Count==0)
+                    if (UserItems == null || UserItems.Count==0)
                     {
                         Literal1.Text = "موردی برای نمایش وجود ندار";
                     }

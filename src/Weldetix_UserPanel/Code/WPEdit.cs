@@ -9,8 +9,8 @@ namespace BelmeRen.Weldetix_UserPanel.Code
     /// </summary>
     internal class WPEdit : EditorPart
     {
-        private Label lblSiteUrl;
-        private TextBox txtSiteUrl;
+        private Label lblListName;
+        private TextBox txtListName;
         private Label lblListGuid;
         private TextBox txtListGuid;
 
@@ -21,16 +21,16 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             base.OnInit(e);
             // Controls are created in OnInit so they exist before CreateChildControls, SyncChanges
             // and ApplyChanges use them.
-            lblSiteUrl = new Label();
-            txtSiteUrl = new TextBox();
+            lblListName = new Label();
+            txtListName = new TextBox();
 
            
-            txtSiteUrl.Width = 350;
+            txtListName.Width = 350;
 
-            lblSiteUrl.ID = @"lblSiteUrl";
+            lblListName.ID = @"lblListName";
            
-            lblSiteUrl.Text = "اطلاعات ثبت نام لیست شناسه واریز نمایید";
-            txtSiteUrl.ID = @"txtSiteUrl";
+            lblListName.Text = "اطلاعات ثبت نام لیست شناسه واریز نمایید";
+            txtListName.ID = @"txtListName";
            
             lblListGuid = new Label();
             txtListGuid = new TextBox();
@@ -64,8 +64,8 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             base.CreateChildControls();
             // The order of these Add calls sets the display order, and each label and text box
             // pair ends with a line break.
-            this.Controls.Add(lblSiteUrl);
-            this.Controls.Add(txtSiteUrl);
+            this.Controls.Add(lblListName);
+            this.Controls.Add(txtListName);
             this.Controls.Add(new System.Web.UI.LiteralControl("<br/>"));
 
             this.Controls.Add(lblListGuid);
@@ -89,8 +89,8 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             Weldetix_UserPanel ParentControl = this.WebPartToEdit as Weldetix_UserPanel;
             if (ParentControl != null)
             {
-                // txtSiteUrl holds the list ID that Page_Load parses as a GUID.
-                ParentControl._ListName = this.txtSiteUrl.Text;
+                // txtListName holds the list ID that Page_Load parses as a GUID.
+                ParentControl._ListName = this.txtListName.Text;
                 ParentControl._TList = this.txtListGuid.Text;
                 ParentControl._DispUrl = this.txtListDisp.Text;
                
@@ -106,7 +106,7 @@ namespace BelmeRen.Weldetix_UserPanel.Code
             {
                 // Copies the stored settings back into the boxes, so the panel opens showing the
                 // current values.
-                this.txtSiteUrl.Text = ParentControl._ListName;
+                this.txtListName.Text = ParentControl._ListName;
                 this.txtListGuid.Text = ParentControl._TList;
                 txtListDisp.Text = ParentControl._DispUrl;
 
